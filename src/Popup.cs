@@ -71,7 +71,7 @@ public class Popup : MonoBehaviour
                 GameManager2.getInstance().playSfx("ButtonHit");
                 GameData.getInstance().isSoundOn = (toggle.isOn) ? 1 : 0;
                 Debug.Log("sound");
-                if (toggle.isOn)
+                if (!toggle.isOn)
                 {
                     GameManager2.getInstance().stopBGMusic();
                 }
@@ -86,7 +86,7 @@ public class Popup : MonoBehaviour
                 GameManager2.getInstance().playSfx("ButtonHit");
                 GameData.getInstance().isSfxOn = toggle.isOn ? 1 : 0;
 
-                if (toggle.isOn)
+                if (!toggle.isOn)
                     GameManager2.getInstance().stopAllSFX();
 
                 PlayerPrefs.SetInt("sfx", GameData.getInstance().isSfxOn);

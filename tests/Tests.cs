@@ -10,7 +10,7 @@ public class Tests
     [InlineData("Show Show", "play ButtonHit\nShow: popup True, alpha 0.35, scale 1,.*\nShow:")]
     [InlineData("Show Hide Hide", "play ButtonHit\nHide: popup False, alpha 0, scale 0,.*\nHide:")]
     [InlineData("openSettingPopup closeSettingPopup", "ButtonHit\nopen.*settings True\n.*ButtonHit\nclose.*settings False")]
-    [InlineData("sfx sfx", "play ButtonHit\nsfx: .*sfx False.*\nplay ButtonHit\nstop\nsfx: .*sfx True")]
+    [InlineData("sfx sfx", "play ButtonHit\nstop\nsfx: .*sfx False.*\nplay ButtonHit\nsfx: .*sfx True")]
     [InlineData("Cross1 Cross2 Cross3 Cross4", "(play ButtonHit\nopen https://play.google.com/store/apps/.*\nCross.*\n){4}")]
     public void Job(string clicks, string expected)
     {
@@ -23,8 +23,8 @@ public class Tests
     [Fact]
     public void MusicToggle()
     {
-        Job("music", "play ButtonHit\nsound\nplay bgmusic\nmusic: .*music False");
+        Job("music", "play ButtonHit\nsound\nstop.*\nmusic: .*music False");
         Assert.Equal(0, PlayerPrefs.GetInt("sound", 1));
-        Job("music", "stop bgmusic\nmusic: .*music True");
+        Job("music", "play bgmusic\nmusic: .*music True");
     }
 }
